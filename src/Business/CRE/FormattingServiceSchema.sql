@@ -1,0 +1,22 @@
+-- The tables that FormattingServiceSP reads and writes. The column types follow the procedures'
+-- parameter types: UInt16 and UInt32 as INTEGER, String as TEXT, Boolean as BOOLEAN.
+CREATE TABLE CTL_TS_SECTIONS
+(
+	FLDCODE INTEGER,
+	SECTION INTEGER,
+	CNDESC TEXT,
+	CSTYPE INTEGER,
+	CSLEN INTEGER,
+	CNPUNCT TEXT,
+	CNTDEC TEXT,
+	CNTRJ BOOLEAN,
+	CNTCAP BOOLEAN
+);
+
+CREATE TABLE CTL_TS_CUSTOM_LISTS
+(
+	FLDCOD INTEGER,
+	LSTIDX INTEGER,
+	LSTITEM TEXT,
+	LSTDEF BOOLEAN
+);
