@@ -59,20 +59,18 @@ namespace Sage.Data.CRE
 			using (DbCommand thecommand = theconnection.CreateCommand())
 			{
 				// create the column list and its parameters, named apart from paramlist's keys
-				int thecount = fieldstoset == null ? 0 : fieldstoset.Count;
-				string[] thecolumns = new string[thecount];
-				string[] thevalues = new string[thecount];
-				string[] theassignments = new string[thecount];
+				// a delete gives no fields to set
+				Hashtable thefields = fieldstoset ?? new Hashtable();
+				string[] thecolumns = new string[thefields.Count];
+				string[] thevalues = new string[thefields.Count];
+				string[] theassignments = new string[thefields.Count];
 				int i = 0;
-				if (fieldstoset != null)
+				foreach (DictionaryEntry thefield in thefields)
 				{
-					foreach (DictionaryEntry thefield in fieldstoset)
-					{
-						thecolumns[i] = (string)thefield.Key;
-						thevalues[i] = AddParameter(thecommand, "__set" + thefield.Key, thefield.Value);
-						theassignments[i] = thecolumns[i] + " = " + thevalues[i];
-						i++;
-					}
+					thecolumns[i] = (string)thefield.Key;
+					thevalues[i] = AddParameter(thecommand, "__set" + thefield.Key, thefield.Value);
+					theassignments[i] = thecolumns[i] + " = " + thevalues[i];
+					i++;
 				}
 				// create the where clause, each paramlist key named in it made a parameter
 				string thewhere = Regex.Replace(filter, @"\w+", match => paramlist.Contains(match.Value) ? AddParameter(thecommand, match.Value, paramlist[match.Value]) : match.Value);
