@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using Sage.LiveCode.CodeSpace;
 using Xunit;
 
@@ -24,17 +25,19 @@ namespace Tests
 		[Fact]
 		public void RepeatedRowsGoAndOneOfEachStays()
 		{
-			DataSet thedataset = MakeDataSet(new[] {"x", "1"}, new[] {"y", "2"}, new[] {"x", "1"}, new[] {"x", "1"});
+			DataSet thedataset = MakeDataSet(new[] {"x", "1"}, new[] {"y", "2"}, new[] {"x", "1"}, new[] {"x", "1"}, new[] {"w", "6"}, new[] {"v", "5"}, new[] {"u", "4"}, new[] {"t", "3"}, new[] {"s", "2"}, new[] {"y", "2"});
 
 			DataSet theresult = Distinct.ApplyDistinct(thedataset);
 
 			Assert.Single(theresult.Tables);
 			Assert.Equal("Rows", theresult.Tables[0].TableName);
-			Assert.Equal(2, theresult.Tables[0].Rows.Count);
+			Assert.Equal(7, theresult.Tables[0].Rows.Count);
 			Assert.Single(theresult.Tables[0].Select("A = 'x' AND B = '1'"));
 			Assert.Single(theresult.Tables[0].Select("A = 'y' AND B = '2'"));
+			// the rows that stay keep the order of the caller's table
+			Assert.Equal(new[] {"x", "y", "w", "v", "u", "t", "s"}, theresult.Tables[0].Rows.Cast<DataRow>().Select(therow => (string)therow["A"]));
 			// the caller's dataset is left as it was
-			Assert.Equal(4, thedataset.Tables[0].Rows.Count);
+			Assert.Equal(10, thedataset.Tables[0].Rows.Count);
 		}
 
 		[Fact]

@@ -22,9 +22,10 @@ namespace Sage.LiveCode.CodeSpace
 			try
 			{
 				// Every column takes part in the key, so two rows are duplicates only when all
-				// their values render to the same text.
+				// their values render to the same text. A missing value renders as \x02, apart
+				// from an empty string.
 				System.Data.DataTable dataTableOriginal = dataSet.Tables[0];
-				System.Collections.Hashtable hash = new System.Collections.Hashtable();
+				System.Collections.Specialized.OrderedDictionary hash = new System.Collections.Specialized.OrderedDictionary();
 
 				foreach(System.Data.DataRow dataRow in dataTableOriginal.Rows)
 				{
@@ -35,7 +36,7 @@ namespace Sage.LiveCode.CodeSpace
 						// Each value is followed by the \x01 separator so that adjacent values
 						// cannot run together: ("1","23") gives "1\x0123\x01" and ("12","3") gives
 						// "12\x013\x01", which stay distinct.
-						rowKey += string.Format("{0}{1}", obj.ToString(), "\x01");
+						rowKey += string.Format("{0}{1}", obj is DBNull ? "\x02" : obj.ToString(), "\x01");
 					}
 					// The first row seen with a given key is kept and later copies are skipped, so
 					// Add never meets a duplicate key.
@@ -51,8 +52,8 @@ namespace Sage.LiveCode.CodeSpace
 				// created on the line above. The table name therefore comes from the clone.
 				dataTableFiltered = dataTableOriginal.Clone() ;
 
-				// Hashtable.Values has no defined order, so the filtered rows need not come out in
-				// the original row order.
+				// hash.Values holds the first row of each key in the original row order, so the
+				// filtered rows keep that order.
 				foreach(System.Data.DataRow dataRowNew in hash.Values)
 				{
 					// The values are added through ItemArray because a DataRow that belongs to the
