@@ -47,10 +47,8 @@ namespace Sage.LiveCode.CodeSpace
 				}
 
 			
-				System.Data.DataTable dataTableFiltered = new System.Data.DataTable(dataTableOriginal.TableName);
-				// Clone copies the schema and constraints but no rows, and it replaces the table
-				// created on the line above. The table name therefore comes from the clone.
-				dataTableFiltered = dataTableOriginal.Clone() ;
+				// Clone copies the table name, schema and constraints but no rows.
+				System.Data.DataTable dataTableFiltered = dataTableOriginal.Clone() ;
 
 				// hash.Values holds the first row of each key in the original row order, so the
 				// filtered rows keep that order.
